@@ -1,12 +1,13 @@
 using System;
 using UnityEngine;
 
-// Does the engine's part: makes the player and runs the frames.
+// Does the engine's part.
 public static class Program
 {
 	public static Step Player()
 	{
-		Step	step = new Step();
+		Step	step = new Step { gameObject = new GameObject() };
+		step.Awake();
 		step.controller.isGrounded = true;
 		step.audioSource = new AudioSource();
 		step.FootStepsGrass = Clips("grass");

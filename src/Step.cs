@@ -17,7 +17,7 @@ public class Step : MonoBehaviour
 	object					material;
 	float					StepVolume;
 
-	public Step()
+	public virtual void Awake()
 	{
 		this.controller = (CharacterController)this.GetComponent(typeof(CharacterController));
 	}

@@ -5,14 +5,19 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
+	public class GameObject
+	{
+	}
+
 	public class Component
 	{
 		public Transform	transform = new();
+		public GameObject	gameObject;
 
-		// Each object has every component.
+		// An object has every component; a constructor finds none.
 		public Component GetComponent(Type type)
 		{
-			return (Component)Activator.CreateInstance(type);
+			return this.gameObject == null ? null : (Component)Activator.CreateInstance(type);
 		}
 	}
 
@@ -28,7 +33,7 @@ namespace UnityEngine
 			}
 		}
 
-		// The engine's clock: goes on with each routine whose wait is over.
+		// The engine's clock.
 		public void Pass(float seconds)
 		{
 			foreach (IEnumerator routine in this.routines.ToArray())
@@ -61,7 +66,7 @@ namespace UnityEngine
 
 	public struct Vector3
 	{
-		public float	x, y, z;
+		public float	y;
 		public static Vector3	down = new Vector3 { y = -1 };
 	}
 
@@ -72,7 +77,7 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		// One flat, endless floor at the height of its position.
+		// One flat floor.
 		public static Transform	floor;
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance)
