@@ -24,7 +24,7 @@ public class Step : MonoBehaviour
 
 	public virtual void Update()
 	{
-		RaycastHit	hit = default(RaycastHit);
+		RaycastHit	hit;
 		if (Physics.Raycast(transform.position, Vector3.down, out hit, 2f))
 		{
 			// An unmatched tag leaves the previous surface in place.
