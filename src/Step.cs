@@ -58,15 +58,11 @@ public class Step : MonoBehaviour
 
 	public virtual IEnumerator WalkSound()
 	{
-		float	randomTime;
-		float	pitch;
-
-		randomTime = UnityEngine.Random.Range(-0.06f, 0.06f);
-		pitch = UnityEngine.Random.Range(0.9f, 1.1f);
+		float	randomTime = UnityEngine.Random.Range(-0.06f, 0.06f);
 		// Setting this before the first yield keeps Update from starting a second coroutine while
 		// this step is still playing; it is cleared only after the wait ends.
 		this.stepping = true;
-		this.audioSource.pitch = pitch;
+		this.audioSource.pitch = UnityEngine.Random.Range(0.9f, 1.1f);
 		this.audioSource.volume = this.StepVolume;
 		if (Equals(this.material, "grass"))
 		{
@@ -95,6 +91,5 @@ public class Step : MonoBehaviour
 		// If no surface was ever matched, nothing plays and nothing waits, so stepping is cleared
 		// in the same frame.
 		this.stepping = false;
-		yield break;
 	}
 }
