@@ -19,7 +19,7 @@ public class Step : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		this.controller = (CharacterController)this.GetComponent(typeof(CharacterController));
+		this.controller = this.GetComponent<CharacterController>();
 	}
 
 	public virtual void Update()

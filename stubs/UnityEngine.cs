@@ -15,9 +15,9 @@ namespace UnityEngine
 		public GameObject	gameObject;
 
 		// An object has every component; a constructor finds none.
-		public Component GetComponent(Type type)
+		public T GetComponent<T>() where T : new()
 		{
-			return this.gameObject == null ? null : (Component)Activator.CreateInstance(type);
+			return this.gameObject == null ? default : new T();
 		}
 	}
 
